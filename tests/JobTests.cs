@@ -36,13 +36,16 @@ namespace SpiderRes.Tests {
                         Thread.Sleep(200);
                         window = Xdotool("search --onlyvisible --name ^SpiderRes$").Split('\n').FirstOrDefault(w => w != "" && !before.Contains(w));
                     }
-                    Thread.Sleep(1500);
-                    // Datei, then its last item Beenden, then Enter on the prompt's first button "Ja".
-                    Xdotool("mousemove --window " + window + " 37 13 click 1");
-                    Thread.Sleep(700);
-                    Xdotool("mousemove --window " + window + " 80 212 click 1");
-                    Xdotool("search --sync --onlyvisible --name ^Warnung!$");
-                    Thread.Sleep(500);
+                    // Datei, then its last item Beenden, until the prompt shows; Enter on its first button "Ja".
+                    string prompt = "";
+                    for (int i = 0; i < 3 && prompt == ""; i++) {
+                        Thread.Sleep(1000);
+                        Xdotool("mousemove --window " + window + " 37 13 click 1");
+                        Thread.Sleep(1000);
+                        Xdotool("mousemove --window " + window + " 80 212 click 1");
+                        Thread.Sleep(1000);
+                        prompt = Xdotool("search --onlyvisible --name ^Warnung!$").Trim();
+                    }
                     Xdotool("key Return");
                     Assert.True(program.WaitForExit(10000));
                 } finally {

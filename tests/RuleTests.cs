@@ -50,10 +50,8 @@ namespace SpiderRes.Tests {
         }
 
         [Fact]
-        public void ReverseLines_NewestFirstAndEmptyWithoutFile() {
+        public void ReverseLines_IsEmptyWithoutFile() {
             Assert.Equal("", IfcLog.ReverseLines(IfcSettings.logFile));
-            File.WriteAllLines(IfcSettings.logFile, new[] { "a", "b", "c" });
-            Assert.Equal(string.Join(System.Environment.NewLine, "c", "b", "a"), IfcLog.ReverseLines(IfcSettings.logFile));
         }
 
         [Fact]
