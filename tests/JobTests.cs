@@ -77,8 +77,8 @@ namespace SpiderRes.Tests {
         public void DatenAbrufen_SavesConfirmsAndShowsLogNewestFirst() {
             using (IfcForm form = ShowForm()) {
                 Member<ToolStripMenuItem>(form, "aktionToolStripMenuItem").PerformClick();
-                Assert.Equal(new[] { "1001", "1002" }, ImportedIds());
-                Assert.Empty(PortalIds());
+                Assert.Equal(new[] { "1001", "1002" }, Ids(IfcSettings.importFolder));
+                Assert.Empty(Ids(portalFolder));
                 Assert.EndsWith("Eingang bestätigt: 1002", Member<RichTextBox>(form, "logTextBox").Lines[0]);
             }
         }
@@ -91,7 +91,7 @@ namespace SpiderRes.Tests {
             }
             Assert.Single(Directory.GetFiles(IfcSettings.programFolder, "SpiderRes_*.log"));
             Assert.True(new FileInfo(IfcSettings.logFile).Length < 1000);
-            Assert.Equal(new[] { "1001", "1002" }, ImportedIds());
+            Assert.Equal(new[] { "1001", "1002" }, Ids(IfcSettings.importFolder));
             foreach (string old in Directory.GetFiles(IfcSettings.programFolder, "SpiderRes_*.log")) File.Delete(old);
         }
 
@@ -106,7 +106,7 @@ namespace SpiderRes.Tests {
                 Assert.Equal("Service wurde gestartet", item.Text);
                 Assert.Equal(Color.Green, item.ForeColor);
                 Call(form, "timer1_Tick");
-                Assert.Equal(new[] { "1001", "1002" }, PortalIds());
+                Assert.Equal(new[] { "1001", "1002" }, Ids(portalFolder));
                 running.Kill();
                 running.WaitForExit();
                 item.PerformClick();

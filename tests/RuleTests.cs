@@ -15,8 +15,8 @@ namespace SpiderRes.Tests {
         public void IntervalAction_ConfirmsAllAtOnce() {
             Program.singleConfirmation = false;
             Program.IntervalAction();
-            Assert.Equal(new[] { "1001", "1002" }, ImportedIds());
-            Assert.Empty(PortalIds());
+            Assert.Equal(new[] { "1001", "1002" }, Ids(IfcSettings.importFolder));
+            Assert.Empty(Ids(portalFolder));
             Assert.Contains("Eingang bestätigt: 1001, 1002", File.ReadAllText(IfcSettings.logFile));
         }
 
@@ -24,8 +24,8 @@ namespace SpiderRes.Tests {
         public void IntervalAction_WithoutConfirmationLeavesThemOnThePortal() {
             Program.confirmation = false;
             Program.IntervalAction();
-            Assert.Equal(new[] { "1001", "1002" }, ImportedIds());
-            Assert.Equal(new[] { "1001", "1002" }, PortalIds());
+            Assert.Equal(new[] { "1001", "1002" }, Ids(IfcSettings.importFolder));
+            Assert.Equal(new[] { "1001", "1002" }, Ids(portalFolder));
             Assert.DoesNotContain("bestätigt", File.ReadAllText(IfcSettings.logFile));
         }
 

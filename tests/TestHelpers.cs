@@ -32,12 +32,9 @@ namespace SpiderRes.Tests {
             Program.singleConfirmation = true;
         }
 
-        public static string[] PortalIds() {
-            return Directory.GetFiles(portalFolder, "*.xml").Select(Path.GetFileNameWithoutExtension).OrderBy(id => id).ToArray();
-        }
-
-        public static string[] ImportedIds() {
-            return Directory.GetFiles(IfcSettings.importFolder, "*.xml").Select(Path.GetFileNameWithoutExtension).OrderBy(id => id).ToArray();
+        /// <summary>The ids of the reservation files in a folder, in order.</summary>
+        public static string[] Ids(string folder) {
+            return Directory.GetFiles(folder, "*.xml").Select(Path.GetFileNameWithoutExtension).OrderBy(id => id).ToArray();
         }
 
         public static IfcForm ShowForm() {

@@ -24,8 +24,8 @@ namespace Ifc.Portal {
                     using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8)) body = reader.ReadToEnd();
                     Directory.CreateDirectory(Path.Combine(folder, "bestaetigt"));
                     foreach (string id in body.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)) {
-                        string file = Path.Combine(folder, id.Trim() + ".xml");
-                        if (File.Exists(file)) File.Move(file, Path.Combine(folder, "bestaetigt", id.Trim() + ".xml"));
+                        string name = id.Trim() + ".xml";
+                        if (File.Exists(Path.Combine(folder, name))) File.Move(Path.Combine(folder, name), Path.Combine(folder, "bestaetigt", name));
                         Console.WriteLine("Bestätigt: " + id);
                     }
                 } else {
