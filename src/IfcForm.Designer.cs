@@ -76,7 +76,7 @@ namespace IfcWin {
             this.WindowState = FormWindowState.Normal;
             this.ShowInTaskbar = true;
 
-            this.components = new global::System.ComponentModel.Container();
+            this.components = this.components ?? new global::System.ComponentModel.Container();
             this.contextMenu = new global::System.Windows.Forms.ContextMenu();
             this.menuItemMinimize = new global::System.Windows.Forms.MenuItem();
             this.menuItemOpenApp = new global::System.Windows.Forms.MenuItem();

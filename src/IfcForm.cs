@@ -51,7 +51,9 @@ namespace IfcWin {
 
             // Anything other than confirming with Ok returns an empty string, so closing the
             // dialog another way never returns the typed text.
-            return prompt.ShowDialog() == DialogResult.OK ? textBox.Text : "";
+            using (prompt) {
+                return prompt.ShowDialog() == DialogResult.OK ? textBox.Text : "";
+            }
         }
 
         private void ShowInfoBox() {
@@ -86,15 +88,15 @@ namespace IfcWin {
                         }
                         if (!System.IO.File.Exists(startUpFolderPath + "\\SpiderRes.lnk")) autostartMenuItem.Checked = false;
                     } else {
-                        // These paths are built from the process working directory, not the
-                        // executable's folder. If SpiderRes.exe is not found there, no shortcut is
+                        // These paths are built from the executable's folder, whatever the process
+                        // working directory is. If SpiderRes.exe is not found there, no shortcut is
                         // written.
-                        if (System.IO.File.Exists(Directory.GetCurrentDirectory() + "\\SpiderRes.exe") && Directory.Exists(startUpFolderPath)) {
+                        if (System.IO.File.Exists(IfcSettings.programFolder + "\\SpiderRes.exe") && Directory.Exists(startUpFolderPath)) {
                             WshShell shell = new WshShell();
                             string shortcutAddress = startUpFolderPath + "\\SpiderRes.lnk";
                             IWshShortcut shortcut = (IWshShortcut)shell.CreateShortcut(shortcutAddress);
-                            shortcut.TargetPath = Directory.GetCurrentDirectory() + "\\SpiderRes.exe";
-                            shortcut.WorkingDirectory = Directory.GetCurrentDirectory();
+                            shortcut.TargetPath = IfcSettings.programFolder + "\\SpiderRes.exe";
+                            shortcut.WorkingDirectory = IfcSettings.programFolder;
                             shortcut.Save();
                         }
                         if (System.IO.File.Exists(startUpFolderPath + "\\SpiderRes.lnk")) autostartMenuItem.Checked = true;

@@ -88,6 +88,8 @@ namespace SpiderRes.Tests {
             File.WriteAllText(IfcSettings.logFile, new string('x', (int)IfcLog.maxLogSize + 1));
             using (IfcForm form = ShowForm()) {
                 Call(form, "timer1_Tick");
+                form.Dispose();
+                Assert.False(Member<System.Windows.Forms.Timer>(form, "timer1").Enabled);
             }
             Assert.Single(Directory.GetFiles(IfcSettings.programFolder, "SpiderRes_*.log"));
             Assert.True(new FileInfo(IfcSettings.logFile).Length < 1000);
@@ -153,6 +155,7 @@ namespace SpiderRes.Tests {
                 ToolStripMenuItem item = Member<ToolStripMenuItem>(form, itemName);
                 Answer(password, DialogResult.OK);
                 item.PerformClick();
+                Assert.True(answered.IsDisposed);
                 Assert.False(flag());
                 Assert.False(item.Checked);
                 Answer("", DialogResult.OK);

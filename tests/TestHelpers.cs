@@ -12,6 +12,8 @@ namespace SpiderRes.Tests {
         public const string password = "spider";
         public static readonly string testFolder = AppDomain.CurrentDomain.BaseDirectory;
         public static readonly string portalFolder = Path.Combine(testFolder, "portal");
+        /// <summary>The last modal window that Answer answered.</summary>
+        public static Form answered;
 
         static TestHelpers() {
             // The portal stand-in on the port of the shipped settings, for the whole run.
@@ -70,6 +72,7 @@ namespace SpiderRes.Tests {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
                 if (dialog == null) return;
                 Application.Idle -= idle;
+                answered = dialog;
                 foreach (TextBox textBox in dialog.Controls.OfType<TextBox>()) textBox.Text = text;
                 dialog.DialogResult = result;
             };
