@@ -459,7 +459,7 @@ namespace IfcWin {
             WindowState = FormWindowState.Normal;
         }
 
-        private void menuItemExecuteAction_Click(global::System.Object Sender, global::System.EventArgs e)
+        private void menuItemExecuteAction_Click(object Sender, global::System.EventArgs e)
         {
             Program.IntervalAction();
             FillLogTextBox();
