@@ -76,7 +76,7 @@ namespace IfcWin {
         }
 
         private void autostartMenuItem_Click(object sender, EventArgs e) {
-            if (PasswordDialog("Passwort:", Program.ifcName + " - Autostart bearbeiten").Equals(Ifc.IfcTools.Password())) {
+            if (PasswordDialog("Passwort:", Program.ifcName + " - Autostart bearbeiten").Equals(IfcTools.Password())) {
                 try {
                     string startUpFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
                     // The check mark mirrors whether the shortcut exists. It is changed only after
@@ -164,7 +164,7 @@ namespace IfcWin {
         }
 
         private void confirmMenuItem_Click(object sender, EventArgs e) {
-            if (PasswordDialog("Passwort:", Program.ifcName + " - Reservierungen bestätigen").Equals(Ifc.IfcTools.Password())) {
+            if (PasswordDialog("Passwort:", Program.ifcName + " - Reservierungen bestätigen").Equals(IfcTools.Password())) {
                 // The check mark and the matching Program flag are flipped together. A wrong or
                 // cancelled password leaves both unchanged.
                 if (confirmMenuItem.Checked) {
@@ -178,7 +178,7 @@ namespace IfcWin {
         }
 
         private void singleConfirmToolStripMenuItem_Click(object sender, EventArgs e) {
-            if (PasswordDialog("Passwort:", Program.ifcName + " - Reservierungen einzeln bestätigen").Equals(Ifc.IfcTools.Password())) {
+            if (PasswordDialog("Passwort:", Program.ifcName + " - Reservierungen einzeln bestätigen").Equals(IfcTools.Password())) {
                 // The same toggle rule as confirmMenuItem_Click applies, but for single
                 // confirmation.
                 if (singleConfirmToolStripMenuItem.Checked) {
